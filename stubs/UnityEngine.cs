@@ -65,4 +65,3 @@ namespace UnityEngine.EventSystems
     public class PointerEventData { }
 }
 
-namespace UnityEngine.SceneManagement { }
