@@ -73,10 +73,9 @@ namespace Game
             if(fly == null || transform.position == fly.transform.position) {
                 return;
             }
-            Resolution currentResolution = Screen.currentResolution;
             // a quarter of the screen height per second, as an integer: a 1080 pixel tall screen
             // gives 270 per second.
-            int movementSpeed = currentResolution.height / 4;
+            int movementSpeed = Screen.currentResolution.height / 4;
             transform.position = Vector2.MoveTowards(transform.position, fly.transform.position, movementSpeed * Time.deltaTime);
         }
 
